@@ -69,8 +69,7 @@ namespace AxTrustStmapPdfLib {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The result code is returned unchanged; this wrapper never interprets or checks it.
-            int returnValue = this.ocx.OpenFile(ref pszFilePath, nPbs);
-            return returnValue;
+            return this.ocx.OpenFile(ref pszFilePath, nPbs);
         }
         
         public virtual void CloseFile() {
@@ -168,8 +167,7 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFileName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetFileName();
-            return returnValue;
+            return this.ocx.GetFileName();
         }
         
         public virtual void SetBtnStyle(int nStyle) {
@@ -186,8 +184,7 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenFileEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.OpenFileEx(bstrFilePath, nPbs);
-            return returnValue;
+            return this.ocx.OpenFileEx(bstrFilePath, nPbs);
         }
         
         /// <summary>
@@ -197,32 +194,28 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveAsFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.SaveAsFile(bstrNewFileName, nCopyIfExists);
-            return returnValue;
+            return this.ocx.SaveAsFile(bstrNewFileName, nCopyIfExists);
         }
         
         public virtual int GetDocSignNumber() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDocSignNumber", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetDocSignNumber();
-            return returnValue;
+            return this.ocx.GetDocSignNumber();
         }
         
         public virtual bool IsSignValid() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("IsSignValid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.IsSignValid();
-            return returnValue;
+            return this.ocx.IsSignValid();
         }
         
         public virtual int CheckSignValid(int nIdx) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CheckSignValid", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.CheckSignValid(nIdx);
-            return returnValue;
+            return this.ocx.CheckSignValid(nIdx);
         }
         
         public virtual void ShowToolbarBtn(string bstrBtnName, int nVisible) {
@@ -250,8 +243,7 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenFileByHwSign", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.OpenFileByHwSign(bstrJson);
-            return returnValue;
+            return this.ocx.OpenFileByHwSign(bstrJson);
         }
         
         public virtual void SetUploadParam(string url, string filename) {
@@ -265,48 +257,42 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentFilePath", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetCurrentFilePath();
-            return returnValue;
+            return this.ocx.GetCurrentFilePath();
         }
         
         public virtual string GetStampData(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetStampData", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetStampData(bstrJson);
-            return returnValue;
+            return this.ocx.GetStampData(bstrJson);
         }
         
         public virtual string CreateStampWithText(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateStampWithText", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.CreateStampWithText(bstrJson);
-            return returnValue;
+            return this.ocx.CreateStampWithText(bstrJson);
         }
         
         public virtual string GetCertList(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCertList", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetCertList(bstrJson);
-            return returnValue;
+            return this.ocx.GetCertList(bstrJson);
         }
         
         public virtual string SignPdf(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SignPdf", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.SignPdf(bstrJson);
-            return returnValue;
+            return this.ocx.SignPdf(bstrJson);
         }
         
         public virtual string RemoveStamp(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RemoveStamp", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.RemoveStamp(bstrJson);
-            return returnValue;
+            return this.ocx.RemoveStamp(bstrJson);
         }
         
         /// <summary>
@@ -324,8 +310,7 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddQRCode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.AddQRCode(bstrJson);
-            return returnValue;
+            return this.ocx.AddQRCode(bstrJson);
         }
         
         /// <summary>
@@ -336,24 +321,21 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HttppostUploadFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.HttppostUploadFile(url, filepath, filename);
-            return returnValue;
+            return this.ocx.HttppostUploadFile(url, filepath, filename);
         }
         
         public virtual string GetVersion() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetVersion();
-            return returnValue;
+            return this.ocx.GetVersion();
         }
         
         public virtual string GetSignatureInfo(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSignatureInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetSignatureInfo(bstrJson);
-            return returnValue;
+            return this.ocx.GetSignatureInfo(bstrJson);
         }
         
         public virtual void ShowSideBar(int nTab) {
@@ -381,40 +363,35 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDocSignTimes", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetDocSignTimes();
-            return returnValue;
+            return this.ocx.GetDocSignTimes();
         }
         
         public virtual string Ep_GetSignatureInfo() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ep_GetSignatureInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.Ep_GetSignatureInfo();
-            return returnValue;
+            return this.ocx.Ep_GetSignatureInfo();
         }
         
         public virtual string Ep_GetSignInfoFromFile(string bstrJson) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ep_GetSignInfoFromFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.Ep_GetSignInfoFromFile(bstrJson);
-            return returnValue;
+            return this.ocx.Ep_GetSignInfoFromFile(bstrJson);
         }
         
         public virtual int Ep_MergeSign(string url, string filepath, string filename) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Ep_MergeSign", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.Ep_MergeSign(url, filepath, filename);
-            return returnValue;
+            return this.ocx.Ep_MergeSign(url, filepath, filename);
         }
         
         public virtual string GetStampInfo() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetStampInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetStampInfo();
-            return returnValue;
+            return this.ocx.GetStampInfo();
         }
         
         public virtual void SetHideInfo(string bstrJson) {
@@ -428,16 +405,14 @@ namespace AxTrustStmapPdfLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPageCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetPageCount();
-            return returnValue;
+            return this.ocx.GetPageCount();
         }
         
         public virtual int GetCurrentPage() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCurrentPage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.GetCurrentPage();
-            return returnValue;
+            return this.ocx.GetCurrentPage();
         }
         
         /// <summary>
